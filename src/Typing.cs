@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Management;
+using System.Data.SqlClient;
+using System.Collections;
+using Microsoft.VisualBasic;
+using System.Data.OleDb;
+
+namespace testingTyping
+{
+    public partial class Typing : Form
+    {        
+
+        private void btnSubmit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int totalPassages = 0;
+                totalPassages = cbPassageList.Items.Count - 1;
+                // Stop the timer first so timeCnt stays fixed while every passage and the totals
+                // are scored.
+                tmrCntrl.Enabled = false;
+                tmrCntrl.Stop();
+                // Only the first Count - 1 list entries are scored here, so the last entry in
+                // cbPassageList is skipped.
+                for (int i = 0; i <= totalPassages - 1; i++)
+                {
+
+                    ArrayList arr = new System.Collections.ArrayList();
+                    ArrayList arrTyped = new System.Collections.ArrayList();
+
+                    char ch;
+                    foreach (char a in AryGiven[i].ToString())
+                    {
+                        ch = a;
+                        arr.Add(ch);
+                    }
+                    foreach (char a in AryTypd[i].ToString()) arrTyped.Add(a);
+
+                    if (AryTypd[i].ToString().Length != 0)
+                    {
+                        lblGross.Text = arrTyped.Count.ToString();
+                        // The figures below are read back from the labels after this call, so it
+                        // has to run first.
+                        determinParams(AryGiven[i].ToString(), AryTypd[i].ToString(), i);
+
+                        lblNetChar.Text = (arrTyped.Count - double.Parse(lblerror.Text)).ToString();
+
+                        double speedCal = 0;
+                        // 300 characters with timeCnt 120 give 300 / 10 = 30 wpm. A zero timeCnt
+                        // leaves the speed at 0.
+                        if ((timeCnt * 5) / 60.0 != 0) speedCal = arrTyped.Count / ((timeCnt * 5) / 60.0);
+                        lblGrossSpeed.Text = Math.Ceiling(speedCal).ToString() + " wpm ";
+                        // arrTyped.Count is above zero here because of the length check, so this
+                        // never divides by zero. For example, 200 typed with 10 errors gives 95 %.
+                        lblAccuracyPer.Text = Math.Round(100 * (arrTyped.Count - double.Parse(lblerror.Text)) / arrTyped.Count, 2).ToString() + " %";
+
+                        // Each figure is stored as text and parsed back in the totals loop.
+                        // grossVal and the word counts must parse as int, and netChar and errorVal
+                        // as float.
+                        dynamic curObj = Results[i];
+                        curObj.accPer = lblAccuracyPer.Text;
+                        curObj.errorVal = lblerror.Text;
+                        curObj.grossSpeed = lblGrossSpeed.Text;
+                        curObj.grossVal = lblGross.Text;
+                        curObj.merged_WordCnt = lblMergWords.Text;
+                        curObj.missing_WordCnt = lblMissWords.Text;
+                        curObj.netChar = lblNetChar.Text;
+                        curObj.split_WordCnt = lblsplit.Text;
+                        curObj.Ext_Err_WordCnt = lblExtWords.Text;
+
+                        
+                    }
+                    else
+                    {
+                        // An empty passage is stored as "0" in every field so that the totals loop
+                        // can still parse it.
+                        dynamic curObj = Results[i];
+                        curObj.accPer = "0";
+                        curObj.errorVal = "0";
+                        curObj.grossSpeed = "0";        
+                        curObj.grossVal = "0";
+                        curObj.merged_WordCnt = "0";
+                        curObj.missing_WordCnt = "0";
+                        curObj.netChar = "0";
+                        curObj.split_WordCnt = "0";
+                        curObj.Ext_Err_WordCnt = "0";
+                    }
+                    
+                }
+                btnSubmit.Enabled = false;
+                btnPassageSubmit.Enabled = false;
+                btnExportResults.Enabled = true;
+                btnRestart.Enabled = true; 
+
+                int gross = 0;
+                float netChar = 0;
+                int mergWord = 0;
+                int missWord = 0;
+                int split = 0;
+                float netErr = 0;
+                int extErr = 0;
+
+                ArrayList expObjs = new ArrayList();
+                // This is the same list object as Results, not a copy.
+                expObjs = Results;
+
+                // The totals cover every Results entry, including any the loop above did not set.
+                for(int i=0;i<=expObjs.Count-1;i++)
+                {
+                    dynamic tDo = expObjs[i];
+                    gross = gross + int.Parse(tDo.grossVal);
+                    netChar = netChar + float.Parse(tDo.netChar);
+                    mergWord = mergWord + int.Parse(tDo.merged_WordCnt);
+                    missWord = missWord + int.Parse(tDo.missing_WordCnt);
+                    split = split + int.Parse(tDo.split_WordCnt);
+                    netErr = netErr + float.Parse(tDo.errorVal);
+                    extErr = extErr + int.Parse(tDo.Ext_Err_WordCnt);
+
+                }
+
+                lblGross.Text = gross.ToString();
+
+                if (gross != 0) lblAccuracyPer.Text = Math.Round(100d * netChar / gross, 2) + "%";
+                else lblAccuracyPer.Text = "0%";
+                lblNetChar.Text = netChar.ToString();                
+                if (double.Parse(timeCnt.ToString()) != 0) lblGrossSpeed.Text = Math.Ceiling(gross / ((double.Parse(timeCnt.ToString()) / 60) * 5)) + " wpm";
+                else lblGrossSpeed.Text = "0" + " wpm";
+                lblMergWords.Text = mergWord.ToString();
+                lblMissWords.Text = missWord.ToString();
+                lblsplit.Text = split.ToString();
+                lblerror.Text = netErr.ToString();
+                lblExtWords.Text = extErr.ToString();
+
+                int finErrorVal = int.Parse(lblExtWords.Text);
+                int finErrorVal1 = int.Parse(lblMissWords.Text);
+                int finErrorVal2 = finErrorVal + finErrorVal1;
+                // This shows the extra and missing word counts added together.
+                label11.Text = finErrorVal2.ToString();
+
+            }
+            catch (Exception e1)
+            {
+                // A failure before the buttons are switched leaves Submit enabled.
+                dynamic e2 = new expectionHandling();
+                e2.errorMsgr("Typing Test", "Submit Error: " + e1.Message.ToString());
+            }
+        }
+    }
+}
