@@ -1,0 +1,5 @@
+// Stand-in for the WinFormAnimation package, which is not served here. Typing.4.cs names the
+// namespace in a using directive and calls none of its types, so the namespace is all it holds.
+namespace WinFormAnimation
+{
+}
