@@ -302,7 +302,7 @@ namespace testingTyping
 
         private void RtxtBox_typingArea_TextChanged(object sender, EventArgs e)
         {
-
+            if (cbPassageList.SelectedIndex > 0) AryTypd[cbPassageList.SelectedIndex - 1] = RtxtBox_typingArea.Text;
         }
 
         /// <summary>

@@ -6,11 +6,97 @@ using System.Data.SqlClient;
 using System.Collections;
 using Microsoft.VisualBasic;
 using System.Data.OleDb;
+using System.Data;
+using System.IO;
 
 namespace testingTyping
 {
     public partial class Typing : Form
-    {        
+    {
+        private ArrayList AryGiven = new ArrayList();
+        private ArrayList AryTypd = new ArrayList();
+        private ArrayList Results = new ArrayList();
+        private ArrayList AryGblResult = new ArrayList();
+        private int timeCnt = 0;
+        private int segundo = 0;
+        private DateTime dtTm = DateTime.Today;
+        private string Time;
+        private string Lang;
+        private InputLanguage P;
+        private string uName;
+        private string roLL;
+        private string fileName;
+        private string timesel;
+        private string flSeltd;
+        private string timetkn;
+        private DataTable dtUserDetails = new DataTable();
+        private DataTable dtRes = new DataTable();
+
+        /// <summary>
+        /// Opens a test on the passages of the named file in the Passages folder beside the
+        /// program, one passage a non-empty line. time is the test time in minutes.
+        /// </summary>
+        public Typing(string name, string roll, string time, string lang, string file)
+        {
+            InitializeComponent();
+            uName = name;
+            roLL = roll;
+            Time = time;
+            Lang = lang;
+            fileName = file;
+            foreach (string line in File.ReadAllLines(Path.Combine(Application.StartupPath, "Passages", file)))
+            {
+                if (line.Trim() == "") continue;
+                AryGiven.Add(line);
+                cbPassageList.Items.Add("Passage " + AryGiven.Count);
+            }
+            textBox3.Text = (int.Parse(Time) * 60).ToString();
+            newTest();
+        }
+
+        /// <summary>
+        /// Empties the typed texts, scores and clock and shows passage 1, with only Start enabled.
+        /// New lists are made so that a results screen still open keeps the ones it was handed.
+        /// </summary>
+        private void newTest()
+        {
+            AryTypd = new ArrayList();
+            Results = new ArrayList();
+            foreach (object given in AryGiven)
+            {
+                AryTypd.Add("");
+                Results.Add(new resultObj());
+            }
+            timeCnt = 0;
+            segundo = 0;
+            lbltimer.Text = "00:00";
+            lbltimer.ForeColor = System.Drawing.SystemColors.ControlText;
+            circularProgressBar3.Value = 0;
+            foreach (Label lbl in new Label[] { lblGross, lblNetChar, lblerror, lblGrossSpeed, lblAccuracyPer, lblMergWords, lblMissWords, lblsplit, lblExtWords, label11 })
+                lbl.Text = "";
+            cbPassageList.SelectedIndex = 1;
+            RtxtBox_typingArea.Text = "";
+            RtxtBox_typingArea.Enabled = false;
+            btnStart.Enabled = true;
+            btnPassageSubmit.Enabled = false;
+            btnSubmit.Enabled = false;
+            btnExportResults.Enabled = false;
+            btnRestart.Enabled = false;
+        }
+
+        private void cbPassageList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbPassageList.SelectedIndex < 1) return;
+            RtxtBox_IncomingText.Text = AryGiven[cbPassageList.SelectedIndex - 1].ToString();
+            RtxtBox_typingArea.Text = AryTypd[cbPassageList.SelectedIndex - 1].ToString();
+        }
+
+        private void btnRestart_Click(object sender, EventArgs e)
+        {
+            tmrCntrl.Stop();
+            timer1.Stop();
+            newTest();
+        }
 
         private void btnSubmit_Click(object sender, EventArgs e)
         {
@@ -138,6 +224,8 @@ namespace testingTyping
                 int finErrorVal2 = finErrorVal + finErrorVal1;
                 // This shows the extra and missing word counts added together.
                 label11.Text = finErrorVal2.ToString();
+
+                new ResultsForm(Results, uName, roLL, Time, timeCnt.ToString(), fileName, AryGiven, AryTypd).Show();
 
             }
             catch (Exception e1)
