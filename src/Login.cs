@@ -12,7 +12,7 @@ namespace testingTyping
         public Login()
         {
             InitializeComponent();
-            string[] files = Directory.GetFiles(Path.Combine(Application.StartupPath, "Passages"), "*.txt");
+            string[] files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Passages"), "*.txt");
             Array.Sort(files);
             foreach (string file in files)
                 cbFile.Items.Add(Path.GetFileName(file));

@@ -44,7 +44,7 @@ namespace testingTyping
             Time = time;
             Lang = lang;
             fileName = file;
-            foreach (string line in File.ReadAllLines(Path.Combine(Application.StartupPath, "Passages", file)))
+            foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Passages", file)))
             {
                 if (line.Trim() == "") continue;
                 AryGiven.Add(line);
