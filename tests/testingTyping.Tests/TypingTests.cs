@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -151,9 +152,11 @@ namespace testingTyping.Tests
         {
             SubmitAll();
             var shown = UI.Answering(DialogResult.No, () => UI.Click(form, "btnExportResults"));
-            string folder = Path.Combine(work, "C:/LORDETRA/Raavi Typing Pad/output");
-            Assert.Contains("Could not find a part of the path", Assert.Single(shown));
-            Assert.Contains(folder, shown[0]);
+            // The folder to create is the one of the file named in quotes in the message.
+            Match missing = Regex.Match(Assert.Single(shown), "Could not find a part of the path \"(.+)\"");
+            Assert.True(missing.Success, shown[0]);
+            string folder = Path.GetDirectoryName(missing.Groups[1].Value);
+            Assert.StartsWith(work + Path.DirectorySeparatorChar, folder);
             Directory.CreateDirectory(folder);
             shown = UI.Answering(DialogResult.No, () => UI.Click(form, "btnExportResults"));
             Assert.Equal(new[] { "The report has been generated successfully. Would you wish to end the test" }, shown);
