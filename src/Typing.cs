@@ -14,8 +14,8 @@ namespace testingTyping
     public partial class Typing : Form
     {
         private ArrayList AryGiven = new ArrayList();
-        private ArrayList AryTypd = new ArrayList();
-        private ArrayList Results = new ArrayList();
+        private ArrayList AryTypd;
+        private ArrayList Results;
         private ArrayList AryGblResult = new ArrayList();
         private int timeCnt = 0;
         private int segundo = 0;
