@@ -75,9 +75,9 @@ namespace testingTyping
                 isErrorFunc(theTextLst, aryTypedText);
 
                 string tempText = "";
-                if((intSelectedIndex + 2) < (cbPassageList.Items.Count - 1))
+                if((intSelectedIndex + 1) < (cbPassageList.Items.Count - 1))
                 {
-                    tempText = AryTypd[intSelectedIndex + 2].ToString();
+                    tempText = AryTypd[intSelectedIndex + 1].ToString();
                 }
 
                 // On the last passage, or when the next entry is empty, once the full time has run
@@ -87,7 +87,7 @@ namespace testingTyping
                 if(((intSelectedIndex + 1) == (cbPassageList.Items.Count - 1) || tempText.ToString() == "") && this.timeCnt == (Int32.Parse(Time) * 60))
                 {
                     ArrayList aryReferTextCorrect = new ArrayList();
-                    for (i = 0; i <= (aryTypedText.Count - 1); i++)
+                    for (i = 0; i <= (aryTypedText.Count - 1) && i <= (aryRef.Length - 1); i++)
                         aryReferTextCorrect.Add(aryRef[i]);
                    isMissingFuncNew(aryTypedText, aryReferTextCorrect);
                 }
@@ -100,9 +100,10 @@ namespace testingTyping
             }
             catch (Exception ex)
             {
-                // Failures anywhere in the comparison stop scoring here, leaving the labels as
-                // last set.
+                // Failures anywhere in the comparison are shown and passed on, so the caller stores
+                // no figures for the passage.
                 MessageBox.Show("Error determining Errors:" + ex.Message.ToString());
+                throw;
             }
         }
 
@@ -315,7 +316,7 @@ namespace testingTyping
                     // reference positions are tried.
                     if (aryRef.Count < idx)
                     {
-                        for (int j = aryRef.Count - 1; j >= (aryRef.Count - 5); j--)
+                        for (int j = aryRef.Count - 1; j >= Math.Max(aryRef.Count - 5, 1); j--)
                         {
                             string mergeRef = aryRef[j - 1].ToString() + aryRef[j].ToString();
                             if (mergeRef == aryTyp[idx].ToString())
@@ -430,8 +431,8 @@ namespace testingTyping
 					{
 						// Gross is the raw character count of the typing area, spaces included.
 						lblGross.Text =  theTyp.Count.ToString();
-						// Passing -1 makes the tail-trimming check look at list entries 0 and 1.
-						determinParams(RtxtBox_IncomingText.Text.Trim(), RtxtBox_typingArea.Text.Trim(), -1);
+						// The tail-trimming check looks at the selected passage and the one after it.
+						determinParams(RtxtBox_IncomingText.Text.Trim(), RtxtBox_typingArea.Text.Trim(), this.cbPassageList.SelectedIndex - 1);
                         lblNetChar.Text = (theTyp.Count - Double.Parse(lblerror.Text)).ToString();
 						double grossSpeed = 0;
 

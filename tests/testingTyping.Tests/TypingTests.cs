@@ -52,16 +52,19 @@ namespace testingTyping.Tests
             UI.Answering(DialogResult.OK, () => UI.Call(form, "tmrCntrl_Tick", null, EventArgs.Empty));
         }
 
-        // Passage 1 typed by half, up to a word's end, and passage 2 whole with one word wrong.
+        // Passage 1 whole with one word wrong, passage 2 whole but its last word, and passage 3
+        // typed by half, up to a word's end, when the time ran out.
         int SubmitAll()
         {
             UI.Click(form, "btnStart");
-            string half = Passage(0).Substring(0, Passage(0).IndexOf(' ', Passage(0).Length / 2));
-            Type(0, half);
-            Type(1, Passage(1).Replace("steady", "stedy"));
+            Type(0, Passage(0).Replace("train", "trian"));
+            string allButLast = Passage(1).Substring(0, Passage(1).LastIndexOf(' '));
+            Type(1, allButLast);
+            string half = Passage(2).Substring(0, Passage(2).IndexOf(' ', Passage(2).Length / 2));
+            Type(2, half);
             TimeUp();
             UI.Answering(DialogResult.No, () => UI.Click(form, "btnSubmit"));
-            return half.Length + Passage(1).Length - 1;
+            return Passage(0).Length + allButLast.Length + half.Length;
         }
 
         [Fact]
@@ -132,19 +135,34 @@ namespace testingTyping.Tests
         public void SubmitAll_ShowsTheTotalsAndOpensTheResults()
         {
             int gross = SubmitAll();
-            // Once the time is up, passage 1's untyped half is not counted missing; passage 2 has
-            // one extra word, 5 characters of error.
+            // Passage 1 has one extra word and passage 2, left for the next, one missing word:
+            // 10 characters of error. Passage 3's untyped half, where the time ran out, is not
+            // counted missing.
             Assert.Equal(gross.ToString(), UI.Text(form, "lblGross"));
-            Assert.Equal((gross - 5).ToString(), UI.Text(form, "lblNetChar"));
-            Assert.Equal("0", UI.Text(form, "lblMissWords"));
-            Assert.Equal("1", UI.Text(form, "label11"));
-            Assert.Equal(Math.Round(100d * (gross - 5) / gross, 2) + "%", UI.Text(form, "lblAccuracyPer"));
+            Assert.Equal((gross - 10).ToString(), UI.Text(form, "lblNetChar"));
+            Assert.Equal("1", UI.Text(form, "lblMissWords"));
+            Assert.Equal("2", UI.Text(form, "label11"));
+            Assert.Equal(Math.Round(100d * (gross - 10) / gross, 2) + "%", UI.Text(form, "lblAccuracyPer"));
             Assert.Equal(Math.Ceiling(gross / 5.0) + " wpm", UI.Text(form, "lblGrossSpeed"));
             Assert.True(UI.Get<Button>(form, "btnExportResults").Enabled);
             ResultsForm results = Application.OpenForms.OfType<ResultsForm>().Single();
             DataTable table = (DataTable)UI.Get<DataGridView>(results, "dgviewRD").DataSource;
             Assert.Equal(5, table.Rows.Count);
             Assert.Equal(gross.ToString(), table.Rows[4][2]);
+        }
+
+        [Fact]
+        public void SubmitAll_ScoresALastPassageWithASplitWord()
+        {
+            UI.Click(form, "btnStart");
+            // One word more than the passage holds, typed up to the time's end.
+            Type(3, Passage(3).Replace("farmers", "farm ers"));
+            TimeUp();
+            UI.Answering(DialogResult.No, () => UI.Click(form, "btnSubmit"));
+            Assert.Equal("1", Result(3).split_WordCnt);
+            Assert.Equal("0", Result(3).missing_WordCnt);
+            Assert.Equal("0", Result(3).Ext_Err_WordCnt);
+            Assert.Equal("2.5", Result(3).errorVal);
         }
 
         [Fact]
