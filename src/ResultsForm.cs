@@ -205,12 +205,13 @@ namespace testingTyping
         /// </summary>
         public void ExportToPdf(System.Data.DataTable dtUserDetails)
         {
+            FileStream fs = null;
             try
             {
                 Document document = new Document();
                 // The file name is built from user name and roll. FileMode.Create overwrites an
                 // earlier report for the same pair, including the one written on load.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream("c://Program Files//Obnolia Typing Pad 1.0//output/" + uname + "_"+ rollID + ".pdf", FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, fs = new FileStream("c://Program Files//Obnolia Typing Pad 1.0//output/" + uname + "_"+ rollID + ".pdf", FileMode.Create));
                 document.Open();
                 iTextSharp.text.Font MainFont = FontFactory.GetFont("Helvetica", 5);
                 iTextSharp.text.Font MainFont2 = FontFactory.GetFont("Helvetica", 15);
@@ -342,6 +343,7 @@ namespace testingTyping
             {
                 expectionHandling objEh = new expectionHandling();
                 objEh.errorMsgr("Typing Test", "Export to PDF Error : " + ex.Message.ToString());
+                if (fs != null) fs.Close();
             }
         }
 

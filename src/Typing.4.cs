@@ -43,6 +43,7 @@ namespace testingTyping
             float[] widths;
             PdfPTable pTable, pTable2;
             string givenStr, typedStr;
+            FileStream fs = null;
 
             try
             {
@@ -51,7 +52,7 @@ namespace testingTyping
                 // The timestamp down to the second keeps repeated exports for the same candidate
                 // apart, because FileMode.Create overwrites an existing name. The output folder
                 // must already exist.
-                writer = PdfWriter.GetInstance(document, new FileStream("C:/LORDETRA/Raavi Typing Pad/output/" + uName + "_" + roLL + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf", FileMode.Create));
+                writer = PdfWriter.GetInstance(document, fs = new FileStream("C:/LORDETRA/Raavi Typing Pad/output/" + uName + "_" + roLL + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf", FileMode.Create));
 
                 // Open the PDF file for writing
                 document.Open();
@@ -214,6 +215,7 @@ namespace testingTyping
                 // tell that the export failed.
                 expectionHandling eh = new expectionHandling();
                 eh.errorMsgr("Typing Test", "Export Results to PDF Error: " + xc.Message.ToString());
+                if (fs != null) fs.Close();
             }
         }
 
@@ -232,6 +234,7 @@ namespace testingTyping
 
             BaseFont bf = BaseFont.CreateFont(path, BaseFont.IDENTITY_H, false);
             System.Drawing.Font dFont = new System.Drawing.Font("raavi", 12);
+            dFont.Dispose();
 
             iTextSharp.text.Font pdfFont = new iTextSharp.text.Font(bf);
             iTextSharp.text.Paragraph newStrLftText;
