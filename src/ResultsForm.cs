@@ -101,10 +101,10 @@ namespace testingTyping
                 dtRes.Columns.Add("Wrong/Extra/Missed/Words");
 
 
-                int cngross = 0;
-                float cnggross = 0;
-                int cngmrg = 0, cngmissWrd = 0, cngspltwrd = 0, cngErrVal = 0;
-                float cngErrors = 0;
+                int grossTotal = 0;
+                float netCharTotal = 0;
+                int mergedTotal = 0, missingTotal = 0, splitTotal = 0, extraTotal = 0;
+                float errorTotal = 0;
                 for (int i = 0; i <= AryGblResult.Count - 1; i++)
                 {
                     DataRow dRow = dtRes.NewRow();
@@ -136,13 +136,13 @@ namespace testingTyping
                     // Gross, merged, missing, split and Ext_Err counts must parse as integers;
                     // netChar and errorVal may be fractional. A parse failure jumps to the catch,
                     // so the results grid is never bound and no PDF is written.
-                    cngross = cngross + Int32.Parse(objAryGblRes.grossVal);
-                    cnggross = cnggross + float.Parse(objAryGblRes.netChar);
-                    cngmrg = cngmrg + Int32.Parse(objAryGblRes.merged_WordCnt);
-                    cngmissWrd = cngmissWrd + Int32.Parse(objAryGblRes.missing_WordCnt);
-                    cngspltwrd = cngspltwrd + Int32.Parse(objAryGblRes.split_WordCnt);
-                    cngErrors = cngErrors + float.Parse(objAryGblRes.errorVal);
-                    cngErrVal = cngErrVal + Int32.Parse(objAryGblRes.Ext_Err_WordCnt);
+                    grossTotal = grossTotal + Int32.Parse(objAryGblRes.grossVal);
+                    netCharTotal = netCharTotal + float.Parse(objAryGblRes.netChar);
+                    mergedTotal = mergedTotal + Int32.Parse(objAryGblRes.merged_WordCnt);
+                    missingTotal = missingTotal + Int32.Parse(objAryGblRes.missing_WordCnt);
+                    splitTotal = splitTotal + Int32.Parse(objAryGblRes.split_WordCnt);
+                    errorTotal = errorTotal + float.Parse(objAryGblRes.errorVal);
+                    extraTotal = extraTotal + Int32.Parse(objAryGblRes.Ext_Err_WordCnt);
                     
                 }
 
@@ -151,24 +151,24 @@ namespace testingTyping
                 // Overall accuracy is net over gross characters across all passages, rounded to 2
                 // places. For example, net 450 of gross 500 gives 90 %. The guard keeps an empty
                 // result list or zero gross from dividing by zero.
-                if (cngross != 0)
-                    dRow1[1] = Math.Round(100d * cnggross / cngross, 2).ToString() + " %";
+                if (grossTotal != 0)
+                    dRow1[1] = Math.Round(100d * netCharTotal / grossTotal, 2).ToString() + " %";
                 else
                     dRow1[1] = "0.00%";
-                dRow1[2] = cngross.ToString();
-                dRow1[3] = cnggross.ToString();
+                dRow1[2] = grossTotal.ToString();
+                dRow1[3] = netCharTotal.ToString();
                 // Total speed treats every 5 gross characters as one word, so seconds / 60 * 5 is
                 // the character count per word-minute. For example, 1500 characters in 300 s gives
                 // 1500 / 25 = 60 wpm. Math.Ceiling rounds any fraction up.
                 if (double.Parse(timetkn) != 0)
-                    dRow1[4] = Math.Ceiling(cngross / (double.Parse(timetkn) / 60 * 5)).ToString() + " wpm";
+                    dRow1[4] = Math.Ceiling(grossTotal / (double.Parse(timetkn) / 60 * 5)).ToString() + " wpm";
                 else
                     dRow1[4] = "0 wpm";
-                dRow1[5] = cngmrg.ToString();
-                dRow1[6] = cngmissWrd.ToString();
-                dRow1[7] = cngspltwrd.ToString();
-                dRow1[8] = cngErrors.ToString();
-                dRow1[9] = cngErrVal.ToString();
+                dRow1[5] = mergedTotal.ToString();
+                dRow1[6] = missingTotal.ToString();
+                dRow1[7] = splitTotal.ToString();
+                dRow1[8] = errorTotal.ToString();
+                dRow1[9] = extraTotal.ToString();
 
                 dtRes.Rows.Add(dRow1);
                 dgviewRD.DataSource = this.dtRes;

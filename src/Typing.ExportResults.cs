@@ -33,7 +33,7 @@ namespace testingTyping
                 dtUserDetails.Rows.Add(dr);
                 dr = dtUserDetails.NewRow();
                 dr[0] = "Roll #";
-                dr[1] = roLL;
+                dr[1] = rollID;
                 dtUserDetails.Rows.Add(dr);
                 // The elapsed time is in seconds: 125 s becomes "00h:02m:05s".
                 TimeSpan t = TimeSpan.FromSeconds(int.Parse(timetkn));
@@ -71,13 +71,13 @@ namespace testingTyping
                 dtRes.Columns.Add("Errors");
                 dtRes.Columns.Add("Extra / Error Words");
 
-                int firstTotal = 0;
-                float secondTotal = 0;
-                int thirdTotal = 0;
-                int fourthTotal = 0;
-                int fifthTotal = 0;
-                float sixthTotal = 0;
-                int seventhTotal = 0;
+                int grossTotal = 0;
+                float netCharTotal = 0;
+                int mergedTotal = 0;
+                int missingTotal = 0;
+                int splitTotal = 0;
+                float errorTotal = 0;
+                int extraTotal = 0;
 
                 // Grabbing all results and pushing it to a global ArrayList
                 AryGblResult = Results;
@@ -110,48 +110,48 @@ namespace testingTyping
                     dtRes.Rows.Add(dr);
                     // Each count must parse as a number; one bad value throws, and the catch below
                     // abandons the whole export, so no PDF is produced.
-                    firstTotal = firstTotal + int.Parse(res.grossVal);
-                    secondTotal = secondTotal + float.Parse(res.netChar);
-                    thirdTotal = thirdTotal + int.Parse(res.merged_WordCnt);
-                    fourthTotal = fourthTotal + int.Parse(res.missing_WordCnt);
-                    fifthTotal = fifthTotal + int.Parse(res.split_WordCnt);
-                    sixthTotal = sixthTotal + float.Parse(res.errorVal);
-                    seventhTotal = seventhTotal + int.Parse(res.Ext_Err_WordCnt);
+                    grossTotal = grossTotal + int.Parse(res.grossVal);
+                    netCharTotal = netCharTotal + float.Parse(res.netChar);
+                    mergedTotal = mergedTotal + int.Parse(res.merged_WordCnt);
+                    missingTotal = missingTotal + int.Parse(res.missing_WordCnt);
+                    splitTotal = splitTotal + int.Parse(res.split_WordCnt);
+                    errorTotal = errorTotal + float.Parse(res.errorVal);
+                    extraTotal = extraTotal + int.Parse(res.Ext_Err_WordCnt);
                 }
 
                 //Table summary
                 dr = dtRes.NewRow();
                 dr[0] = "All Passages";
-                if (firstTotal != 0)
+                if (grossTotal != 0)
                 {
                     // Overall accuracy is net over gross characters, rounded to two places: 450
                     // net of 500 gross gives 90 %. A zero gross total would give NaN or Infinity,
                     // so it shows 0.00% instead.
-                    dr[1] = Math.Round((100.0 * secondTotal / firstTotal), 2) + " %";
+                    dr[1] = Math.Round((100.0 * netCharTotal / grossTotal), 2) + " %";
                 }
                 else
                 {
                     dr[1] = "0.00%";
                 }
-                dr[2] = firstTotal.ToString();
-                dr[3] = secondTotal.ToString();
+                dr[2] = grossTotal.ToString();
+                dr[3] = netCharTotal.ToString();
                 // With no elapsed time the divisor is zero, so speed is reported as 0 wpm.
                 if (double.Parse(timetkn) != 0)
                 {
                     // Total speed is recomputed from the elapsed time, not summed per passage,
                     // counting five characters as one word and rounding up: 1500 characters in 300
                     // s gives 1500 / (300 / 60 * 5) = 60 wpm.
-                    dr[4] = Math.Ceiling((firstTotal / (double.Parse(timetkn) / 60 * 5))).ToString() + " wpm";
+                    dr[4] = Math.Ceiling((grossTotal / (double.Parse(timetkn) / 60 * 5))).ToString() + " wpm";
                 }
                 else
                 {
                     dr[4] = "0 wpm";
                 }
-                dr[5] = thirdTotal.ToString();
-                dr[6] = fourthTotal.ToString();
-                dr[7] = fifthTotal.ToString();
-                dr[8] = sixthTotal.ToString();
-                dr[9] = seventhTotal.ToString();
+                dr[5] = mergedTotal.ToString();
+                dr[6] = missingTotal.ToString();
+                dr[7] = splitTotal.ToString();
+                dr[8] = errorTotal.ToString();
+                dr[9] = extraTotal.ToString();
                 dtRes.Rows.Add(dr);
 
                 //Exporting one page results after each completion of the test

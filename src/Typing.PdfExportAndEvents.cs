@@ -52,7 +52,7 @@ namespace testingTyping
                 // The timestamp down to the second keeps repeated exports for the same candidate
                 // apart, because FileMode.Create overwrites an existing name. The output folder
                 // must already exist.
-                writer = PdfWriter.GetInstance(document, fs = new FileStream("C:/LORDETRA/Raavi Typing Pad/output/" + uName + "_" + roLL + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf", FileMode.Create));
+                writer = PdfWriter.GetInstance(document, fs = new FileStream("C:/LORDETRA/Raavi Typing Pad/output/" + uName + "_" + rollID + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf", FileMode.Create));
 
                 // Open the PDF file for writing
                 document.Open();
@@ -114,7 +114,7 @@ namespace testingTyping
                 // row.
                 if (dtUserDetails.Rows.Count > 0)
                 {
-                    ProductsTable.AddCell(new Phrase("User Name     : " + uName + "                   Roll #       : " + roLL, headingFont));
+                    ProductsTable.AddCell(new Phrase("User Name     : " + uName + "                   Roll #       : " + rollID, headingFont));
                     ProductsTable.AddCell(new Phrase("File Name     : " + flSeltd + "                   Time Choosen : " + strSelcted, headingFont));
                     ProductsTable.AddCell(new Phrase("Time Taken    : " + strTaken + "              Todays' Date : " + DateTime.Now.ToShortDateString(), headingFont));
                 }
@@ -268,8 +268,8 @@ namespace testingTyping
                     if (InputLanguage.InstalledInputLanguages[ix].Culture.DisplayName.Contains("English"))
                     {
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
-                        P = InputLanguage.InstalledInputLanguages[ix];
-                        InputLanguage.CurrentInputLanguage = P;
+                        inputLanguage = InputLanguage.InstalledInputLanguages[ix];
+                        InputLanguage.CurrentInputLanguage = inputLanguage;
                     }
                 }
                 else
@@ -277,15 +277,15 @@ namespace testingTyping
                     if (InputLanguage.InstalledInputLanguages[ix].Culture.DisplayName.Contains("Punjabi"))
                     {
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pa");
-                        P = InputLanguage.InstalledInputLanguages[ix];
-                        InputLanguage.CurrentInputLanguage = P;
+                        inputLanguage = InputLanguage.InstalledInputLanguages[ix];
+                        InputLanguage.CurrentInputLanguage = inputLanguage;
                     }
                 }
             }
 
             tmrCntrl.Enabled = true;
             tmrCntrl.Start();
-            timer1.Start();
+            tmrProgress.Start();
         }
 
         private void btnExportResults_Click(object sender, EventArgs e)
@@ -321,8 +321,8 @@ namespace testingTyping
                     if (InputLanguage.InstalledInputLanguages[ix].Culture.DisplayName.Contains("English"))
                     {
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
-                        P = InputLanguage.InstalledInputLanguages[ix];
-                        InputLanguage.CurrentInputLanguage = P;
+                        inputLanguage = InputLanguage.InstalledInputLanguages[ix];
+                        InputLanguage.CurrentInputLanguage = inputLanguage;
                     }
                 }
                 else
@@ -330,8 +330,8 @@ namespace testingTyping
                     if (InputLanguage.InstalledInputLanguages[ix].Culture.DisplayName.Contains("Punjabi"))
                     {
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pa");
-                        P = InputLanguage.InstalledInputLanguages[ix];
-                        InputLanguage.CurrentInputLanguage = P;
+                        inputLanguage = InputLanguage.InstalledInputLanguages[ix];
+                        InputLanguage.CurrentInputLanguage = inputLanguage;
                     }
                 }
             }
@@ -340,7 +340,7 @@ namespace testingTyping
         /// <summary>
         /// Hides and closes this form, then shows Login modally.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLogOut_Click(object sender, EventArgs e)
         {
             this.Hide();
             this.Close();
@@ -359,15 +359,15 @@ namespace testingTyping
         }
         #endregion
         /// <summary>
-        /// Each tick moves the bar on by one step, and Maximum is read again from textBox3 each
-        /// time. A parse failure, or a Value past Maximum, throws and is swallowed, so the bar
+        /// Each tick moves the bar on by one step, and Maximum is read again from txtTotalSeconds
+        /// each time. A parse failure, or a Value past Maximum, throws and is swallowed, so the bar
         /// stays full once it reaches the end.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrProgress_Tick(object sender, EventArgs e)
         {
             try
             {
-                ((ProgressBar)circularProgressBar3).Maximum = Int32.Parse(textBox3.Text);
+                ((ProgressBar)circularProgressBar3).Maximum = Int32.Parse(txtTotalSeconds.Text);
                 ((ProgressBar)circularProgressBar3).Value++;
             }
             catch (Exception ee) { }
@@ -423,7 +423,7 @@ namespace testingTyping
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             // Ends the message loop on the current thread only.
             Application.ExitThread();

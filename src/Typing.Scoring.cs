@@ -400,7 +400,7 @@ namespace testingTyping
             }
         }
 
-        private void cbPassageSubmit_Click(object sender, EventArgs e)
+        private void btnPassageSubmit_Click(object sender, EventArgs e)
         {
             try
             {

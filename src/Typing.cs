@@ -22,9 +22,9 @@ namespace testingTyping
         private DateTime dtTm = DateTime.Today;
         private string Time;
         private string Lang;
-        private InputLanguage P;
+        private InputLanguage inputLanguage;
         private string uName;
-        private string roLL;
+        private string rollID;
         private string fileName;
         private string timesel;
         private string flSeltd;
@@ -40,7 +40,7 @@ namespace testingTyping
         {
             InitializeComponent();
             uName = name;
-            roLL = roll;
+            rollID = roll;
             Time = time;
             Lang = lang;
             fileName = file;
@@ -50,7 +50,7 @@ namespace testingTyping
                 AryGiven.Add(line);
                 cbPassageList.Items.Add("Passage " + AryGiven.Count);
             }
-            textBox3.Text = (int.Parse(Time) * 60).ToString();
+            txtTotalSeconds.Text = (int.Parse(Time) * 60).ToString();
             newTest();
         }
 
@@ -72,7 +72,7 @@ namespace testingTyping
             lbltimer.Text = "00:00";
             lbltimer.ForeColor = System.Drawing.SystemColors.ControlText;
             circularProgressBar3.Value = 0;
-            foreach (Label lbl in new Label[] { lblGross, lblNetChar, lblerror, lblGrossSpeed, lblAccuracyPer, lblMergWords, lblMissWords, lblsplit, lblExtWords, label11 })
+            foreach (Label lbl in new Label[] { lblGross, lblNetChar, lblerror, lblGrossSpeed, lblAccuracyPer, lblMergWords, lblMissWords, lblsplit, lblExtWords, lblWrongWords })
                 lbl.Text = "";
             cbPassageList.SelectedIndex = 1;
             RtxtBox_typingArea.Text = "";
@@ -94,7 +94,7 @@ namespace testingTyping
         private void btnRestart_Click(object sender, EventArgs e)
         {
             tmrCntrl.Stop();
-            timer1.Stop();
+            tmrProgress.Stop();
             newTest();
         }
 
@@ -223,9 +223,9 @@ namespace testingTyping
                 int finErrorVal1 = int.Parse(lblMissWords.Text);
                 int finErrorVal2 = finErrorVal + finErrorVal1;
                 // This shows the extra and missing word counts added together.
-                label11.Text = finErrorVal2.ToString();
+                lblWrongWords.Text = finErrorVal2.ToString();
 
-                new ResultsForm(Results, uName, roLL, Time, timeCnt.ToString(), fileName, AryGiven, AryTypd).Show();
+                new ResultsForm(Results, uName, rollID, Time, timeCnt.ToString(), fileName, AryGiven, AryTypd).Show();
 
             }
             catch (Exception e1)

@@ -11,14 +11,14 @@ namespace testingTyping
             this.pnlBG = new System.Windows.Forms.Panel();
             this.circularProgressBar3 = new CircularProgressBar.CircularProgressBar();
             this.lbltimer = new System.Windows.Forms.Label();
-            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.txtTotalSeconds = new System.Windows.Forms.TextBox();
             this.btnStart = new System.Windows.Forms.Button();
             this.btnPassageSubmit = new System.Windows.Forms.Button();
             this.btnSubmit = new System.Windows.Forms.Button();
             this.btnExportResults = new System.Windows.Forms.Button();
             this.btnRestart = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnLogOut = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
             this.cbPassageList = new System.Windows.Forms.ComboBox();
             this.RtxtBox_IncomingText = new System.Windows.Forms.RichTextBox();
             this.RtxtBox_typingArea = new System.Windows.Forms.RichTextBox();
@@ -41,9 +41,9 @@ namespace testingTyping
             this.label9 = new System.Windows.Forms.Label();
             this.lblExtWords = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.label11 = new System.Windows.Forms.Label();
+            this.lblWrongWords = new System.Windows.Forms.Label();
             this.tmrCntrl = new System.Windows.Forms.Timer(this.components);
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.tmrProgress = new System.Windows.Forms.Timer(this.components);
             this.pnlside.SuspendLayout();
             this.pnlBG.SuspendLayout();
             this.SuspendLayout();
@@ -53,14 +53,14 @@ namespace testingTyping
             this.pnlside.BackColor = System.Drawing.Color.SteelBlue;
             this.pnlside.Controls.Add(this.circularProgressBar3);
             this.pnlside.Controls.Add(this.lbltimer);
-            this.pnlside.Controls.Add(this.textBox3);
+            this.pnlside.Controls.Add(this.txtTotalSeconds);
             this.pnlside.Controls.Add(this.btnStart);
             this.pnlside.Controls.Add(this.btnPassageSubmit);
             this.pnlside.Controls.Add(this.btnSubmit);
             this.pnlside.Controls.Add(this.btnExportResults);
             this.pnlside.Controls.Add(this.btnRestart);
-            this.pnlside.Controls.Add(this.button1);
-            this.pnlside.Controls.Add(this.button2);
+            this.pnlside.Controls.Add(this.btnLogOut);
+            this.pnlside.Controls.Add(this.btnExit);
             this.pnlside.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlside.Name = "pnlside";
             this.pnlside.Size = new System.Drawing.Size(200, 560);
@@ -81,10 +81,10 @@ namespace testingTyping
             this.lbltimer.Size = new System.Drawing.Size(120, 35);
             this.lbltimer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // textBox3
+            // txtTotalSeconds
             // 
-            this.textBox3.Name = "textBox3";
-            this.textBox3.Visible = false;
+            this.txtTotalSeconds.Name = "txtTotalSeconds";
+            this.txtTotalSeconds.Visible = false;
             // 
             // btnStart
             // 
@@ -103,7 +103,7 @@ namespace testingTyping
             this.btnPassageSubmit.Name = "btnPassageSubmit";
             this.btnPassageSubmit.Size = new System.Drawing.Size(160, 40);
             this.btnPassageSubmit.Text = "Submit Passage";
-            this.btnPassageSubmit.Click += new System.EventHandler(this.cbPassageSubmit_Click);
+            this.btnPassageSubmit.Click += new System.EventHandler(this.btnPassageSubmit_Click);
             this.btnPassageSubmit.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btnPassageSubmit_MouseMove);
             // 
             // btnSubmit
@@ -135,23 +135,23 @@ namespace testingTyping
             this.btnRestart.Click += new System.EventHandler(this.btnRestart_Click);
             this.btnRestart.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btnRestart_MouseMove);
             // 
-            // button1
+            // btnLogOut
             // 
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(20, 440);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(160, 40);
-            this.button1.Text = "Log out";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnLogOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnLogOut.Location = new System.Drawing.Point(20, 440);
+            this.btnLogOut.Name = "btnLogOut";
+            this.btnLogOut.Size = new System.Drawing.Size(160, 40);
+            this.btnLogOut.Text = "Log out";
+            this.btnLogOut.Click += new System.EventHandler(this.btnLogOut_Click);
             // 
-            // button2
+            // btnExit
             // 
-            this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button2.Location = new System.Drawing.Point(20, 490);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(160, 40);
-            this.button2.Text = "Exit";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnExit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnExit.Location = new System.Drawing.Point(20, 490);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(160, 40);
+            this.btnExit.Text = "Exit";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // pnlBG
             // 
@@ -178,7 +178,7 @@ namespace testingTyping
             this.pnlBG.Controls.Add(this.label9);
             this.pnlBG.Controls.Add(this.lblExtWords);
             this.pnlBG.Controls.Add(this.label10);
-            this.pnlBG.Controls.Add(this.label11);
+            this.pnlBG.Controls.Add(this.lblWrongWords);
             this.pnlBG.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBG.Name = "pnlBG";
             this.pnlBG.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnlBG_MouseMove);
@@ -343,22 +343,22 @@ namespace testingTyping
             this.label10.Size = new System.Drawing.Size(115, 25);
             this.label10.Text = "Extra + missing:";
             // 
-            // label11
+            // lblWrongWords
             // 
-            this.label11.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.label11.Location = new System.Drawing.Point(895, 520);
-            this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(70, 25);
+            this.lblWrongWords.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.lblWrongWords.Location = new System.Drawing.Point(895, 520);
+            this.lblWrongWords.Name = "lblWrongWords";
+            this.lblWrongWords.Size = new System.Drawing.Size(70, 25);
             // 
             // tmrCntrl
             // 
             this.tmrCntrl.Interval = 1000;
             this.tmrCntrl.Tick += new System.EventHandler(this.tmrCntrl_Tick);
             // 
-            // timer1
+            // tmrProgress
             // 
-            this.timer1.Interval = 1000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrProgress.Interval = 1000;
+            this.tmrProgress.Tick += new System.EventHandler(this.tmrProgress_Tick);
             // 
             // Typing
             // 
@@ -379,14 +379,14 @@ namespace testingTyping
         private System.Windows.Forms.Panel pnlBG;
         private CircularProgressBar.CircularProgressBar circularProgressBar3;
         private System.Windows.Forms.Label lbltimer;
-        private System.Windows.Forms.TextBox textBox3;
+        private System.Windows.Forms.TextBox txtTotalSeconds;
         private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.Button btnPassageSubmit;
         private System.Windows.Forms.Button btnSubmit;
         private System.Windows.Forms.Button btnExportResults;
         private System.Windows.Forms.Button btnRestart;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnLogOut;
+        private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.ComboBox cbPassageList;
         private System.Windows.Forms.RichTextBox RtxtBox_IncomingText;
         private System.Windows.Forms.RichTextBox RtxtBox_typingArea;
@@ -409,9 +409,9 @@ namespace testingTyping
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label lblExtWords;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label lblWrongWords;
         private System.Windows.Forms.Timer tmrCntrl;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer tmrProgress;
 
         private void tmrCntrl_Tick(object sender, EventArgs e)
         {
@@ -423,7 +423,7 @@ namespace testingTyping
                 if (timeCnt >= Convert.ToInt32(Time) * 60  && lbltimer.ForeColor != System.Drawing.Color.Red)
                 {
                     tmrCntrl.Stop();
-                    timer1.Stop();
+                    tmrProgress.Stop();
                     lbltimer.ForeColor = System.Drawing.Color.Red;
                     if (System.Windows.Forms.MessageBox.Show("Test Time Over. Press Submit All Chunks to get result", "Time up!", System.Windows.Forms.MessageBoxButtons.OK).ToString() == "OK")
                     {

@@ -57,7 +57,7 @@ namespace testingTyping.Tests
             Typing form = new Typing("Asha", "17", "1", "English", "English.txt");
             form.Show();
             Login fresh = null;
-            UI.Answering(DialogResult.OK, () => UI.Click(form, "button1"), f =>
+            UI.Answering(DialogResult.OK, () => UI.Click(form, "btnLogOut"), f =>
             {
                 fresh = (Login)f;
                 Assert.Equal("", UI.Get<TextBox>(fresh, "txtName").Text);

@@ -77,7 +77,7 @@ namespace testingTyping.Tests
             Assert.True(UI.Get<RichTextBox>(form, "RtxtBox_typingArea").Enabled);
             Assert.True(UI.Get<Button>(form, "btnPassageSubmit").Enabled);
             UI.Call(form, "tmrCntrl_Tick", null, EventArgs.Empty);
-            UI.Call(form, "timer1_Tick", null, EventArgs.Empty);
+            UI.Call(form, "tmrProgress_Tick", null, EventArgs.Empty);
             Assert.Equal("00:01", UI.Text(form, "lbltimer"));
             ProgressBar ring = UI.Get<ProgressBar>(form, "circularProgressBar3");
             Assert.Equal(60, ring.Maximum);
@@ -141,7 +141,7 @@ namespace testingTyping.Tests
             Assert.Equal(gross.ToString(), UI.Text(form, "lblGross"));
             Assert.Equal((gross - 10).ToString(), UI.Text(form, "lblNetChar"));
             Assert.Equal("1", UI.Text(form, "lblMissWords"));
-            Assert.Equal("2", UI.Text(form, "label11"));
+            Assert.Equal("2", UI.Text(form, "lblWrongWords"));
             Assert.Equal(Math.Round(100d * (gross - 10) / gross, 2) + "%", UI.Text(form, "lblAccuracyPer"));
             Assert.Equal(Math.Ceiling(gross / 5.0) + " wpm", UI.Text(form, "lblGrossSpeed"));
             Assert.True(UI.Get<Button>(form, "btnExportResults").Enabled);
