@@ -334,7 +334,7 @@ namespace testingTyping
                 // answer is given.
                 document.Close();
                 // Only a Yes answer closes the results form.
-                if (MessageBox.Show("The report has been generated successfully. Would you wish to end the test", "Report Generated", MessageBoxButtons.YesNo).ToString() == "Yes")
+                if (MessageBox.Show("The report has been generated successfully. Would you wish to end the test", "Report Generated", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     Close();
                 }

@@ -204,7 +204,7 @@ namespace testingTyping
 
                 // The form closes only on Yes; answering No leaves it open after the report is
                 // written.
-                if (MessageBox.Show("The report has been generated successfully. Would you wish to end the test", "Report Generated", MessageBoxButtons.YesNo).ToString() == "Yes")
+                if (MessageBox.Show("The report has been generated successfully. Would you wish to end the test", "Report Generated", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     this.Close();
                 }
@@ -367,8 +367,8 @@ namespace testingTyping
         {
             try
             {
-                ((ProgressBar)circularProgressBar3).Maximum = Int32.Parse(txtTotalSeconds.Text);
-                ((ProgressBar)circularProgressBar3).Value++;
+                circularProgressBar3.Maximum = Int32.Parse(txtTotalSeconds.Text);
+                circularProgressBar3.Value++;
             }
             catch (Exception ee) { }
         }

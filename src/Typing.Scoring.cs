@@ -84,7 +84,7 @@ namespace testingTyping
                 // (Time minutes * 60 seconds), only as many reference words as were typed are
                 // compared. With 200 reference words and 150 typed, the untyped 50 are not counted
                 // as missing.
-                if(((intSelectedIndex + 1) == (cbPassageList.Items.Count - 1) || tempText.ToString() == "") && this.timeCnt == (Int32.Parse(Time) * 60))
+                if(((intSelectedIndex + 1) == (cbPassageList.Items.Count - 1) || tempText == "") && this.timeCnt == (Int32.Parse(Time) * 60))
                 {
                     ArrayList aryReferTextCorrect = new ArrayList();
                     for (i = 0; i <= (aryTypedText.Count - 1) && i <= (aryRef.Length - 1); i++)
@@ -208,7 +208,7 @@ namespace testingTyping
                             // pair is one substitution, already counted as extra, so it is taken
                             // off the missing count. For reference "the cat sat" and typed "the
                             // cap sat", missing 1 and extra 1 end as missing 0 and extra 1.
-                            if (j.ToString() == i.ToString())
+                            if (j == i)
                             {
                                 if (theLstExtTypedValues[j].ToString() != theLstMissingWords[i].ToString())
                                 {

@@ -211,8 +211,8 @@ namespace testingTyping
                 if (gross != 0) lblAccuracyPer.Text = Math.Round(100d * netChar / gross, 2) + "%";
                 else lblAccuracyPer.Text = "0%";
                 lblNetChar.Text = netChar.ToString();                
-                if (double.Parse(timeCnt.ToString()) != 0) lblGrossSpeed.Text = Math.Ceiling(gross / ((double.Parse(timeCnt.ToString()) / 60) * 5)) + " wpm";
-                else lblGrossSpeed.Text = "0" + " wpm";
+                if (timeCnt != 0) lblGrossSpeed.Text = Math.Ceiling(gross / ((timeCnt / 60.0) * 5)) + " wpm";
+                else lblGrossSpeed.Text = "0 wpm";
                 lblMergWords.Text = mergWord.ToString();
                 lblMissWords.Text = missWord.ToString();
                 lblsplit.Text = split.ToString();
@@ -231,7 +231,7 @@ namespace testingTyping
             catch (Exception e1)
             {
                 // A failure before the buttons are switched leaves Submit enabled.
-                dynamic e2 = new expectionHandling();
+                expectionHandling e2 = new expectionHandling();
                 e2.errorMsgr("Typing Test", "Submit Error: " + e1.Message.ToString());
             }
         }

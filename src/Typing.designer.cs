@@ -425,7 +425,7 @@ namespace testingTyping
                     tmrCntrl.Stop();
                     tmrProgress.Stop();
                     lbltimer.ForeColor = System.Drawing.Color.Red;
-                    if (System.Windows.Forms.MessageBox.Show("Test Time Over. Press Submit All Chunks to get result", "Time up!", System.Windows.Forms.MessageBoxButtons.OK).ToString() == "OK")
+                    if (System.Windows.Forms.MessageBox.Show("Test Time Over. Press Submit All Chunks to get result", "Time up!", System.Windows.Forms.MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK)
                     {
                         this.btnRestart.Enabled = true;
                         this.btnSubmit.Enabled = true;
