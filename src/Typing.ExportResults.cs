@@ -37,14 +37,10 @@ namespace testingTyping
                 dtUserDetails.Rows.Add(dr);
                 // The elapsed time is in seconds: 125 s becomes "00h:02m:05s".
                 TimeSpan t = TimeSpan.FromSeconds(int.Parse(timetkn));
-                string h = "{0:D2}:{1:D2}:{2:D2}:{3:D3}";
-                string tt = string.Format(h, t.Hours, t.Minutes, t.Seconds, t.Milliseconds);
-                tt = t.ToString(@"hh\h\:mm\m\:ss\s");
+                string tt = t.ToString(@"hh\h\:mm\m\:ss\s");
                 // The selected time is in minutes: "5" becomes 300 s and "00h:05m:00s".
                 t = TimeSpan.FromSeconds(int.Parse(timesel) * 60);
-                h = "{0:D2}:{1:D2}:{2:D2}:{3:D3}";
-                string sd = string.Format(h, t.Hours, t.Minutes, t.Seconds, t.Milliseconds);
-                sd = t.ToString(@"hh\h\:mm\m\:ss\s");
+                string sd = t.ToString(@"hh\h\:mm\m\:ss\s");
                 dr = dtUserDetails.NewRow();
                 dr[0] = "Time Selected";
                 dr[1] = sd;

@@ -34,7 +34,6 @@ namespace testingTyping
             iTextSharp.text.Font headingFont;
             PdfPTable ProductsTable;
             float[] columnDefinitionSize;
-            PdfPCell cell;
             PdfPTable table;
             PdfPTable table2;
             TimeSpan t;
@@ -69,10 +68,6 @@ namespace testingTyping
                 ProductsTable.WidthPercentage = 100;
 
 
-                cell = new PdfPCell(new Phrase("Products"));
-                cell.Colspan = dtUserDetails.Columns.Count;
-
-
                 table = new PdfPTable(1);
                 table.SetWidths(columnDefinitionSize);
                 table.WidthPercentage = 100;
@@ -88,12 +83,6 @@ namespace testingTyping
                 document.Add(table2);
 
                 t = TimeSpan.FromSeconds(int.Parse(timetkn));
-                strTaken = string.Format("{0:D2}:{1:D2}:{2:D2}:{3:D3}",
-                    t.Hours,
-                    t.Minutes,
-                    t.Seconds,
-                    t.Milliseconds);
-
                 // This is the format the report shows, for example 125 seconds becomes
                 // "00h:02m:05s"; hh is the hours part only, so a day or more shows no days.
                 strTaken = t.ToString(@"hh\h\:mm\m\:ss\s");
@@ -102,12 +91,6 @@ namespace testingTyping
                 // non-numeric value throws into the catch below, after the file has already been
                 // opened.
                 t = TimeSpan.FromSeconds(int.Parse(timesel) * 60);
-                strSelcted = string.Format("{0:D2}:{1:D2}:{2:D2}:{3:D3}",
-                    t.Hours,
-                    t.Minutes,
-                    t.Seconds,
-                    t.Milliseconds);
-
                 strSelcted = t.ToString(@"hh\h\:mm\m\:ss\s");
 
                 // The candidate header lines are written only when there is at least one result
@@ -131,7 +114,6 @@ namespace testingTyping
                 widths = new float[] { 5, 4, 5, 4, 4, 4, 4, 4, 4, 6 };
                 pTable.SetWidths(widths);
                 pTable.WidthPercentage = 100;
-                cell.Colspan = dtUserDetails.Columns.Count;
 
                 foreach (DataColumn c in dtUserDetails.Columns)
                 {
@@ -230,11 +212,7 @@ namespace testingTyping
 
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "ARIALUNI.TTF");
 
-            BaseFont baseFont = BaseFont.CreateFont(path, BaseFont.IDENTITY_H, false);
-
             BaseFont bf = BaseFont.CreateFont(path, BaseFont.IDENTITY_H, false);
-            System.Drawing.Font dFont = new System.Drawing.Font("raavi", 12);
-            dFont.Dispose();
 
             iTextSharp.text.Font pdfFont = new iTextSharp.text.Font(bf);
             iTextSharp.text.Paragraph newStrLftText;

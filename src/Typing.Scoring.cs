@@ -116,15 +116,9 @@ namespace testingTyping
                 int split = System.Convert.ToInt32(lblsplit.Text);
                 int merge = System.Convert.ToInt32(lblMergWords.Text);
                 int ext = System.Convert.ToInt32(lblExtWords.Text);
-                double error = 0;
-                if (miss == 0 && ext != 0)
-                {
-                    // Missing and extra words cost 5 characters each, and splits and merges 2.5
-                    // each. For 1 missing, 2 extra and 1 split the error is 5 + 10 + 2.5 = 17.5.
-                    error = (miss * 5) + (ext * 5) + (split * (5.0 / 2.0)) + (merge * (5.0 / 2));
-                }
-                else
-                    error = (miss * 5) + (ext * 5) + (split * (5.0 / 2.0)) + (merge * (5.0 / 2));
+                // Missing and extra words cost 5 characters each, and splits and merges 2.5
+                // each. For 1 missing, 2 extra and 1 split the error is 5 + 10 + 2.5 = 17.5.
+                double error = (miss * 5) + (ext * 5) + (split * (5.0 / 2.0)) + (merge * (5.0 / 2));
                 lblerror.Text = error.ToString();
             }
             catch (Exception ex)
@@ -197,13 +191,10 @@ namespace testingTyping
                 lblExtWords.Text = theLstExtTypedValues.Count.ToString();
 
                 {
-                    string[] correctTypValues;
                     for (int i = 0; i <= (theLstMissingWords.Count - 1); i++)
                     {
                         for (int j = 0; j <= (theLstExtTypedValues.Count - 1); j++)
                         {
-                            string typedTxt = theLstExtTypedValues[j].ToString();
-                            correctTypValues = typedTxt.Split('|');
                             // Pairs the i-th missing word with the i-th extra word. A differing
                             // pair is one substitution, already counted as extra, so it is taken
                             // off the missing count. For reference "the cat sat" and typed "the
@@ -308,7 +299,6 @@ namespace testingTyping
 
         private string isMergeFuncNew(ArrayList aryTyp, ArrayList aryRef, int idx)
         {
-            string strMerg ="";// indicator for found or not found
             try
             {
                 {
@@ -324,7 +314,6 @@ namespace testingTyping
                                 aryTyp[idx] = aryTyp[idx] + "123Merged123" + aryRef[j-1].ToString() + "123Merged123" + aryRef[j].ToString(); 
                                 return "Merged";
                             }
-                            strMerg = "";
                         }
                     }
                     else if (idx > 5)
@@ -337,7 +326,6 @@ namespace testingTyping
                                 aryTyp[idx] = aryTyp[idx] + "123Merged123" + aryRef[j].ToString() + "123Merged123" + aryRef[j + 1].ToString(); ;
                                 return "Merged";
                             }
-                           strMerg = "";
                         }
                     }
                     else
@@ -351,13 +339,9 @@ namespace testingTyping
                                
                                 return "Merged";
                             }
-                            strMerg = "";
                         }
 					}
-                    if (strMerg == "")
-                        return "";
-                    else
-                        return "Merged";
+                    return "";
                 }
             }
             catch (Exception ex)
@@ -415,13 +399,8 @@ namespace testingTyping
                 {
                     // Results is indexed one below the passage list selection.
                     dynamic theTypTextObj = this.Results[this.cbPassageList.SelectedIndex-1];
-					ArrayList theRef = new ArrayList();
 					ArrayList theTyp = new ArrayList();
 
-					foreach (char c in RtxtBox_IncomingText.Text)
-					{
-						theRef.Add(c);
-					}
 					foreach (char c in RtxtBox_typingArea.Text)
 					{
 						theTyp.Add(c);

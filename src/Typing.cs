@@ -102,8 +102,7 @@ namespace testingTyping
         {
             try
             {
-                int totalPassages = 0;
-                totalPassages = cbPassageList.Items.Count - 1;
+                int totalPassages = cbPassageList.Items.Count - 1;
                 // Stop the timer first so timeCnt stays fixed while every passage and the totals
                 // are scored.
                 tmrCntrl.Enabled = false;
@@ -112,16 +111,7 @@ namespace testingTyping
                 // cbPassageList is skipped.
                 for (int i = 0; i <= totalPassages - 1; i++)
                 {
-
-                    ArrayList arr = new System.Collections.ArrayList();
-                    ArrayList arrTyped = new System.Collections.ArrayList();
-
-                    char ch;
-                    foreach (char a in AryGiven[i].ToString())
-                    {
-                        ch = a;
-                        arr.Add(ch);
-                    }
+                    ArrayList arrTyped = new ArrayList();
                     foreach (char a in AryTypd[i].ToString()) arrTyped.Add(a);
 
                     if (AryTypd[i].ToString().Length != 0)
@@ -188,14 +178,10 @@ namespace testingTyping
                 float netErr = 0;
                 int extErr = 0;
 
-                ArrayList expObjs = new ArrayList();
-                // This is the same list object as Results, not a copy.
-                expObjs = Results;
-
                 // The totals cover every Results entry, including any the loop above did not set.
-                for(int i=0;i<=expObjs.Count-1;i++)
+                for(int i=0;i<=Results.Count-1;i++)
                 {
-                    dynamic tDo = expObjs[i];
+                    dynamic tDo = Results[i];
                     gross = gross + int.Parse(tDo.grossVal);
                     netChar = netChar + float.Parse(tDo.netChar);
                     mergWord = mergWord + int.Parse(tDo.merged_WordCnt);
