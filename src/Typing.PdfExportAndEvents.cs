@@ -40,7 +40,7 @@ namespace testingTyping
             string strTaken, strSelcted;
             PdfPTable givenTable, typedTable;
             float[] widths;
-            PdfPTable pTable, pTable2;
+            PdfPTable pTable;
             string givenStr, typedStr;
             FileStream fs = null;
 
@@ -145,11 +145,11 @@ namespace testingTyping
 
 
 
-                pTable2 = new PdfPTable(1);
-                pTable2.AddCell(new Phrase(" ", NormalFont));
-                pTable2.SetWidths(columnDefinitionSize);
-                pTable2.WidthPercentage = 100;
-                pTable2.AddCell(new Phrase("Given Chunks", headingFont));
+                givenTable = new PdfPTable(1);
+                givenTable.AddCell(new Phrase(" ", NormalFont));
+                givenTable.SetWidths(columnDefinitionSize);
+                givenTable.WidthPercentage = 100;
+                givenTable.AddCell(new Phrase("Given Chunks", headingFont));
 
 
                 // Each chunk goes through getLangTxt so that Punjabi text renders with an
@@ -157,28 +157,28 @@ namespace testingTyping
                 foreach (string tmpStr in AryGiven)
                 {
                     givenStr = tmpStr;
-                    pTable2.AddCell(getLangTxt(givenStr));
+                    givenTable.AddCell(getLangTxt(givenStr));
                 }
-                pTable2.AddCell(new Phrase("", mainHeading));
+                givenTable.AddCell(new Phrase("", mainHeading));
 
-                document.Add(pTable2);
+                document.Add(givenTable);
 
-                givenTable = new PdfPTable(1);
-                givenTable.AddCell(new Phrase(" ", NormalFont));
-                givenTable.SetWidths(columnDefinitionSize);
-                givenTable.WidthPercentage = 100;
-                givenTable.AddCell(new Phrase("Typed Chunks", headingFont));
+                typedTable = new PdfPTable(1);
+                typedTable.AddCell(new Phrase(" ", NormalFont));
+                typedTable.SetWidths(columnDefinitionSize);
+                typedTable.WidthPercentage = 100;
+                typedTable.AddCell(new Phrase("Typed Chunks", headingFont));
 
 
 
                 foreach (string tmpStr in AryTypd)
                 {
                     typedStr = tmpStr;
-                    givenTable.AddCell(getLangTxt(typedStr));
+                    typedTable.AddCell(getLangTxt(typedStr));
                 }
-                givenTable.AddCell(new Phrase("", mainHeading));
+                typedTable.AddCell(new Phrase("", mainHeading));
 
-                document.Add(givenTable);
+                document.Add(typedTable);
 
 
                 // Close writes out the file, so every Add must come before it.
